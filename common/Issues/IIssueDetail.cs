@@ -1,0 +1,6 @@
+namespace Dalrotia.Spotlight.Common.Interface.Issues
+{
+    public interface IIssueDetail
+    {
+    }
+}

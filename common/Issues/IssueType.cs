@@ -1,0 +1,12 @@
+namespace Dalrotia.Spotlight.Common.Interface.Issues
+{
+    public enum IssueType
+    {
+        Junk,
+        Registry,
+        Privacy,
+        Msi,
+        Recycle,
+        DuplicateFiles
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Dalrotia.Spotlight.Common.Interface.Issues
+{
+    public class ResolveFinishedEventArgs : EventArgs
+    {
+    }
+}

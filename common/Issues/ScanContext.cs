@@ -1,0 +1,6 @@
+namespace Dalrotia.Spotlight.Common.Interface.Issues
+{
+    public class ScanContext
+    {
+    }
+}

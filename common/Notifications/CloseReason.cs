@@ -1,0 +1,9 @@
+namespace Dalrotia.Spotlight.Common.Interface.Notifications
+{
+    public enum CloseReason
+    {
+        Clicked,
+        Dismissed,
+        Canceled
+    }
+}

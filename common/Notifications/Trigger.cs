@@ -1,0 +1,6 @@
+namespace Dalrotia.Spotlight.Common.Interface.Notifications
+{
+    public class Trigger
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dalrotia.Spotlight.Service.Plugin.Interface
+{
+    public interface IIssueScannerResolver : IIssueScanner, IIssueResolver, IIssueScannerResolverInfo
+    {
+    }
+}
